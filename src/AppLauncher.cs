@@ -1,0 +1,26 @@
+internal static class AppLauncher
+{
+	public static string PathSeparator;
+
+	public static string BasePath;
+
+	public static string ConfigPath;
+
+	static AppLauncher()
+	{
+		char directorySeparatorChar = System.IO.Path.DirectorySeparatorChar;
+		AppLauncher.PathSeparator = directorySeparatorChar.ToString();
+		// BasePath sits under the executable's folder; ConfigPath nests inside BasePath.
+		AppLauncher.BasePath = System.Windows.Forms.Application.StartupPath + AppLauncher.PathSeparator + StringTable.qd(-215318253);
+		AppLauncher.ConfigPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.qd(-215318242);
+	}
+
+	[System.STAThread]
+	internal static void Main()
+	{
+		System.Windows.Forms.Application.EnableVisualStyles();
+		// Must precede creating any window, else it throws.
+		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+		System.Windows.Forms.Application.Run(new MainForm());
+	}
+}
