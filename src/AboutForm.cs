@@ -311,12 +311,12 @@ public sealed class AboutForm : Form
     /// </summary>
     private void readme_LinkClicked(object sender, LinkClickedEventArgs e)
     {
-        FolderOpener.nj(StringTable.qd(-215315981) + e.LinkText, true);
+        FolderOpener.Open(StringTable.qd(-215315981) + e.LinkText, true);
     }
 
     private void queryFiles_LinkClicked(object sender, LinkClickedEventArgs e)
     {
-        FolderOpener.nj(StringTable.qd(-215315981) + e.LinkText, true);
+        FolderOpener.Open(StringTable.qd(-215315981) + e.LinkText, true);
     }
 
     /// <summary>

@@ -16,8 +16,10 @@ internal static class AppLauncher
 	}
 
 	[System.STAThread]
-	internal static void Main()
+	internal static void MainFunction()
 	{
+		EmbeddedAssemblyLoader.RegisterAssemblyResolver();
+		EmbeddedResourceResolver.HookResourceResolve();
 		System.Windows.Forms.Application.EnableVisualStyles();
 		// Must precede creating any window, else it throws.
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);

@@ -137,7 +137,7 @@ public sealed partial class MainForm : Form
 
             // Takes the character before the last colon plus the colon. Item text containing "( D:
             // )" with no later colon gives "D:" followed by the separator.
-            FolderToBrowse = value.Substring(value.LastIndexOf(Path.VolumeSeparatorChar.ToString()) - 1, 2) + AppLauncher.DirectorySeparator;
+            FolderToBrowse = value.Substring(value.LastIndexOf(Path.VolumeSeparatorChar.ToString()) - 1, 2) + AppLauncher.PathSeparator;
 
             lbFLAMStatus.Text = "Selected: " + FolderToBrowse;
             tsbStartFLAM.Enabled = true;

@@ -34,10 +34,29 @@ sealed partial class DeviceMessageForm : Form
 		base.WndProc(ref m);
 		if (null != m_clipboardViewerHandler)
 		{
-			m_clipboardViewerHandler.WndProcCVMessage(ref m);
+			m_clipboardViewerHandler.HandleMessage(ref m);
 		}
 	}
+
+	/// <summary>
+	/// The form is never meant to be seen: it loads empty and off screen, and hides once shown.
+	/// </summary>
+	private void eventHandlerLoad(object sender, EventArgs e)
+	{
+		this.Size = Size.Empty;
+		this.Location = new Point(-32000, -32000);
+	}
+
+	private void eventHandlerActivation(object sender, EventArgs e)
+	{
+		this.Visible = false;
+	}
 }
+
+/// <summary>
+/// Handler of a drive that arrived or was removed; the message holds the drive name, e.g. "D:".
+/// </summary>
+delegate void DeviceRecord(object sender, StatusEventArgs e);
 
 sealed partial class DeviceWatcher : IDisposable
 {
@@ -109,5 +128,73 @@ sealed partial class DeviceWatcher : IDisposable
 	public void Dispose()
 	{
 		m_clipboardViewerCleanup(false, null);
+	}
+
+	private const int WM_DEVICECHANGE = 0x0219;
+	private const int DBT_DEVICEARRIVAL = 0x8000;
+	private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
+	private const int DBT_DEVTYP_VOLUME = 2;
+
+	private void m_clipboardViewerInitalizer(Control control, string strMagicWord)
+	{
+		this.hWndThisForm = control.Handle;
+		this.strMagicWord = strMagicWord;
+	}
+
+	private void m_clipboardViewerCleanup(bool disposing, object state)
+	{
+		if (m_deviceNotificationHandle != IntPtr.Zero)
+		{
+			NativeMethods.UnregisterDeviceNotification(m_deviceNotificationHandle);
+			m_deviceNotificationHandle = IntPtr.Zero;
+		}
+		if (m_fileStream != null)
+		{
+			m_fileStream.Close();
+			m_fileStream = null;
+		}
+	}
+
+	public void SetArrivedHandler(DeviceRecord handler)
+	{
+		m_firstDeviceRecord = handler;
+	}
+
+	public void SetRemovedHandler(DeviceRecord handler)
+	{
+		m_secondDeviceRecord = handler;
+	}
+
+	/// <summary>
+	/// A volume's arrival or removal calls its handler with the drive name of the lowest bit set in
+	/// the unit mask, bit 0 being "A:". Every other message passes untouched.
+	/// </summary>
+	public void HandleMessage(ref Message m)
+	{
+		if (m.Msg != WM_DEVICECHANGE || m.LParam == IntPtr.Zero)
+			return;
+
+		DeviceRecord handler;
+		if (m.WParam.ToInt32() == DBT_DEVICEARRIVAL)
+			handler = m_firstDeviceRecord;
+		else if (m.WParam.ToInt32() == DBT_DEVICEREMOVECOMPLETE)
+			handler = m_secondDeviceRecord;
+		else
+			return;
+
+		DeviceVolumeBroadcast volume = (DeviceVolumeBroadcast)Marshal.PtrToStructure(m.LParam, typeof(DeviceVolumeBroadcast));
+		if (volume.DeviceType != DBT_DEVTYP_VOLUME || handler == null)
+			return;
+
+		for (int bit = 0; bit < 26; bit++)
+		{
+			if ((volume.UnitMask & (1 << bit)) != 0)
+			{
+				StatusEventArgs e = new StatusEventArgs();
+				e.Message = (char)('A' + bit) + ":";
+				handler(this, e);
+				return;
+			}
+		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 /// <summary>
 /// Вспомогательные методы для работы с текстом
 /// </summary>
-internal sealed class TextUtilities
+internal sealed partial class TextUtilities
 {
     /// <summary>
     /// Метод, определяющий, является ли текст подходящим для заданных настроек поиска

@@ -1,0 +1,54 @@
+// The identity's name is real code. IntegrityChecker.qg and Rc4KeyScheduler.NextData are
+// STAND-INS: the embedded-assembly table and its decryption are hidden resources, so by this
+// project's rule no working decoder is written; both refuse.
+using System;
+using System.Text;
+
+internal static partial class EmbeddedAssemblyLoader
+{
+    private partial struct AssemblyIdentity
+    {
+        /// <summary>
+        /// The identity's full name, with the same keys and "no value" markers the constructor
+        /// parses. The version is left out when omitVersion is set.
+        /// </summary>
+        internal string po(bool omitVersion)
+        {
+            StringBuilder name = new StringBuilder(this.Name);
+            if (!omitVersion)
+                name.Append(", Version=").Append(this.Version);
+            name.Append(", ").Append(StringTable.qd(-215311782)).Append(this.Culture ?? StringTable.qd(-215311771));
+            name.Append(", ").Append(StringTable.qd(-215311753)).Append(this.PublicKeyToken ?? StringTable.qd(-215311863));
+            return name.ToString();
+        }
+    }
+
+    private sealed partial class Rc4KeyScheduler
+    {
+        private void Swap(int a, int b)
+        {
+            byte t = S[a];
+            S[a] = S[b];
+            S[b] = t;
+        }
+
+        /// <summary>
+        /// Stand-in: the key stream of the hidden decryption is not produced.
+        /// </summary>
+        internal byte NextData()
+        {
+            throw new NotSupportedException("Hidden resource decryption is not available.");
+        }
+    }
+
+    /// <summary>
+    /// Stand-in: the check of the hidden key always refuses.
+    /// </summary>
+    private static class IntegrityChecker
+    {
+        internal static void qg(byte[] data)
+        {
+            throw new NotSupportedException("Hidden resource decryption is not available.");
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+
+/// <summary>
+/// Opens folders, files and links with Windows Explorer, and exports the About dialog's texts.
+/// </summary>
+internal static class FolderOpener
+{
+	/// <summary>
+	/// Runs "explorer.exe target". When that fails, showError shows the reason in a message box.
+	/// </summary>
+	public static void Open(string target, bool showError)
+	{
+		try
+		{
+			ProcessStartInfo info = new ProcessStartInfo("explorer.exe", "\"" + target + "\"");
+			info.UseShellExecute = false;
+			Process.Start(info).Dispose();
+		}
+		catch (Exception er)
+		{
+			if (showError)
+				MessageBox.Show(er.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+	}
+
+	/// <summary>
+	/// Opens the program's folder.
+	/// </summary>
+	public static void no(bool showError)
+	{
+		Open(AppLauncher.BasePath, showError);
+	}
+
+	/// <summary>
+	/// Exports the About dialog's readme as an HTML page into the report folder and opens it.
+	/// </summary>
+	public static void nm(bool showError)
+	{
+		string readme = new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.qd(-215315641));
+		Export("Readme.html", "<html><body><pre>" + System.Net.WebUtility.HtmlEncode(readme) + "</pre></body></html>", showError);
+	}
+
+	/// <summary>
+	/// Exports the About dialog's example file query as an XML file into the report folder and
+	/// opens it.
+	/// </summary>
+	public static void nn(bool showError)
+	{
+		Export("QueryFiles.xml", new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.qd(-215316021)), showError);
+	}
+
+	private static void Export(string fileName, string text, bool showError)
+	{
+		string path = Path.Combine(AppLauncher.ConfigPath, fileName);
+		try
+		{
+			Directory.CreateDirectory(AppLauncher.ConfigPath);
+			File.WriteAllText(path, text);
+		}
+		catch (Exception er)
+		{
+			if (showError)
+				MessageBox.Show(er.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			return;
+		}
+		Open(path, showError);
+	}
+}

@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Text.RegularExpressions;
+
+/// <summary>
+/// File Scavenger's search under the query's folder and its subfolders, by name, size, regex or
+/// content. In query mode the content scan lists each matching line as "path:line: text".
+/// </summary>
+internal sealed class SearchJob : IDisposable
+{
+	private SearchOptions options;
+	private readonly bool queryMode;
+	private string term;
+	private Regex pattern;
+
+	public List<string> FileList = new List<string>();
+	public bool IsCancelled;
+
+	public SearchJob(SearchOptions options, bool queryMode)
+	{
+		this.options = options;
+		this.queryMode = queryMode;
+	}
+
+	/// <summary>
+	/// Normal mode counts files, query mode the listed lines.
+	/// </summary>
+	public int Found
+	{
+		get { return FileList.Count; }
+	}
+
+	/// <summary>
+	/// True when Found counts files.
+	/// </summary>
+	public bool Status
+	{
+		get { return !queryMode; }
+	}
+
+	public void Run(BackgroundWorker worker)
+	{
+		int cut = options.Label.LastIndexOf(AppLauncher.PathSeparator) + 1;
+		string folder = options.Label.Substring(0, cut);
+		term = options.Label.Substring(cut);
+
+		try
+		{
+			if (options.IsDirty)
+				pattern = new Regex(term);
+			else if (options.IsEnabled)
+				pattern = new Regex("^" + Regex.Escape(term == "*.*" ? "*" : term).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
+		}
+		catch (ArgumentException)
+		{
+			return;
+		}
+
+		if (folder.Length > 0 && Directory.Exists(folder))
+			Walk(folder, worker);
+	}
+
+	private void Walk(string folder, BackgroundWorker worker)
+	{
+		string[] files, folders;
+		try
+		{
+			files = Directory.GetFiles(folder);
+			folders = Directory.GetDirectories(folder);
+		}
+		catch (Exception)
+		{
+			return;
+		}
+
+		foreach (string file in files)
+		{
+			if (worker.CancellationPending)
+			{
+				IsCancelled = true;
+				return;
+			}
+			try
+			{
+				Check(file);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		foreach (string subfolder in folders)
+		{
+			Walk(subfolder, worker);
+			if (IsCancelled)
+				return;
+		}
+	}
+
+	/// <summary>
+	/// With File(s) checked a file is listed when its name (if Name is checked) or its content
+	/// matches; with neither, when its name contains the term, or matches the regex.
+	/// </summary>
+	private void Check(string file)
+	{
+		string name = Path.GetFileName(file);
+		bool nameMatches;
+		if (options.IsEnabled || options.IsDirty)
+			nameMatches = pattern.IsMatch(name);
+		else
+			nameMatches = name.IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0;
+
+		if (!options.IsHidden)
+		{
+			if (nameMatches)
+				AddFile(file);
+			return;
+		}
+		if (options.IsEnabled && nameMatches)
+		{
+			AddFile(file);
+			return;
+		}
+
+		if (term.Length == 0)
+		{
+			if (new FileInfo(file).Length == 0)
+				AddFile(file);
+		}
+		else if (queryMode)
+		{
+			string[] lines = File.ReadAllLines(file);
+			for (int i = 0; i < lines.Length; i++)
+			{
+				if (ContentMatches(lines[i]))
+					FileList.Add(file + ":" + (i + 1) + ": " + lines[i]);
+			}
+		}
+		else if (ContentMatches(File.ReadAllText(file)))
+		{
+			AddFile(file);
+		}
+	}
+
+	private bool ContentMatches(string text)
+	{
+		return options.IsDirty ? pattern.IsMatch(text) : TextUtilities.MatchesTokens(text, options);
+	}
+
+	private void AddFile(string file)
+	{
+		if (options.IsLoaded)
+			FileList.Add(file + " (" + FormatSize(new FileInfo(file).Length) + ")");
+		else
+			FileList.Add(file);
+	}
+
+	private static string FormatSize(long bytes)
+	{
+		if (bytes < 1024)
+			return bytes + " bytes";
+		if (bytes < 1024 * 1024)
+			return (bytes / 1024.0).ToString("0.##") + " KB";
+		if (bytes < 1024L * 1024 * 1024)
+			return (bytes / (1024.0 * 1024)).ToString("0.##") + " MB";
+		return (bytes / (1024.0 * 1024 * 1024)).ToString("0.##") + " GB";
+	}
+
+	public void Dispose()
+	{
+		FileList = null;
+		options.Dispose();
+		options = null;
+	}
+}
