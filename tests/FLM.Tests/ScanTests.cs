@@ -40,7 +40,6 @@ public class ScanTests
             Assert.Contains(lines, l => l.StartsWith(Path.Combine(root, "sub", "c.txt") + " | 5 bytes | "));
             Assert.Contains(lines, l => l.StartsWith(Path.Combine(root, "a.txt") + " | 5 bytes | "));
             Assert.Equal("Processed 3/3 files", Ui.Get<Label>(window, "lbFLAMStatus").Text);
-            window.Close();
         });
     }
 
@@ -54,7 +53,6 @@ public class ScanTests
             Assert.EndsWith("\r\n***Truncated***", Ui.Get<TextBox>(window, "txtFLAM").Text);
             Assert.Equal(400, Ui.Get<string>(window, "eFinalStr").Split('\n').Length);
             Assert.Equal("Processed 400/400 files. Truncated Output.", Ui.Get<Label>(window, "lbFLAMStatus").Text);
-            window.Close();
         });
     }
 

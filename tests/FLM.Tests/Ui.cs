@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -35,7 +37,13 @@ static class Ui
         Exception error = null;
         using (ManualResetEventSlim done = new ManualResetEventSlim())
         {
-            work.Add(() => { try { body(); } catch (Exception e) { error = e; } done.Set(); });
+            work.Add(() =>
+            {
+                try { body(); } catch (Exception e) { error = e; }
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    form.Dispose();
+                done.Set();
+            });
             done.Wait();
         }
         if (error != null)
