@@ -21,17 +21,34 @@ internal sealed class ScanJob : IDisposable
 	}
 
 	/// <summary>
-	/// Every file counts in Scanned; a file whose details were read counts in Passed too. A folder
-	/// that can't be listed is skipped, and a pending cancellation stops the walk before the next
-	/// file.
+	/// Every file counts in Scanned; a file whose details were read counts in Passed too.
 	/// </summary>
 	public void Run(BackgroundWorker worker)
 	{
 		if (Directory.Exists(root))
-			Walk(root, worker);
+			Cancelled = !Walk(root, worker, file => Report(file, worker));
 	}
 
-	private void Walk(string folder, BackgroundWorker worker)
+	private void Report(string file, BackgroundWorker worker)
+	{
+		worker.ReportProgress(0, file);
+		Scanned++;
+		try
+		{
+			FileInfo info = new FileInfo(file);
+			Reports.Add(info.FullName + " | " + info.Length + " bytes | " + info.LastWriteTime);
+			Passed++;
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Hands every file under the folder and its subfolders to visit, skipping folders that can't
+	/// be listed. Returns false when it stopped for a cancellation, polled before each file.
+	/// </summary>
+	internal static bool Walk(string folder, BackgroundWorker worker, Action<string> visit)
 	{
 		string[] files, folders;
 		try
@@ -41,35 +58,21 @@ internal sealed class ScanJob : IDisposable
 		}
 		catch (Exception)
 		{
-			return;
+			return true;
 		}
 
 		foreach (string file in files)
 		{
 			if (worker.CancellationPending)
-			{
-				Cancelled = true;
-				return;
-			}
-			worker.ReportProgress(0, file);
-			Scanned++;
-			try
-			{
-				FileInfo info = new FileInfo(file);
-				Reports.Add(info.FullName + " | " + info.Length + " bytes | " + info.LastWriteTime);
-				Passed++;
-			}
-			catch (Exception)
-			{
-			}
+				return false;
+			visit(file);
 		}
-
 		foreach (string subfolder in folders)
 		{
-			Walk(subfolder, worker);
-			if (Cancelled)
-				return;
+			if (!Walk(subfolder, worker, visit))
+				return false;
 		}
+		return true;
 	}
 
 	public void Dispose()

@@ -59,43 +59,20 @@ internal sealed class SearchJob : IDisposable
 		}
 
 		if (folder.Length > 0 && Directory.Exists(folder))
-			Walk(folder, worker);
+			IsCancelled = !ScanJob.Walk(folder, worker, Check);
 	}
 
-	private void Walk(string folder, BackgroundWorker worker)
+	/// <summary>
+	/// A file that can't be read is skipped.
+	/// </summary>
+	private void Check(string file)
 	{
-		string[] files, folders;
 		try
 		{
-			files = Directory.GetFiles(folder);
-			folders = Directory.GetDirectories(folder);
+			CheckFile(file);
 		}
 		catch (Exception)
 		{
-			return;
-		}
-
-		foreach (string file in files)
-		{
-			if (worker.CancellationPending)
-			{
-				IsCancelled = true;
-				return;
-			}
-			try
-			{
-				Check(file);
-			}
-			catch (Exception)
-			{
-			}
-		}
-
-		foreach (string subfolder in folders)
-		{
-			Walk(subfolder, worker);
-			if (IsCancelled)
-				return;
 		}
 	}
 
@@ -103,7 +80,7 @@ internal sealed class SearchJob : IDisposable
 	/// With File(s) checked a file is listed when its name (if Name is checked) or its content
 	/// matches; with neither, when its name contains the term, or matches the regex.
 	/// </summary>
-	private void Check(string file)
+	private void CheckFile(string file)
 	{
 		string name = Path.GetFileName(file);
 		bool nameMatches;

@@ -28,6 +28,13 @@ public class SearchTests
         return job.FileList.ToArray();
     }
 
+    static void RunQuery(MainForm window, string query)
+    {
+        Ui.Get<TextBox>(window, "txtSearch").Text = query;
+        Ui.Get<Button>(window, "btnRun").PerformClick();
+        Ui.WaitFor(() => Ui.Get<Button>(window, "btnRun").Enabled);
+    }
+
     [Fact]
     public void RunListsTheFilesWhoseNameMatchesAndRefusesAnEmptyQuery()
     {
@@ -37,17 +44,14 @@ public class SearchTests
             MainForm window = new MainForm();
             window.Show();
             Ui.Get<CheckBox>(window, "chkFileNames").Checked = true;
-            Ui.Get<TextBox>(window, "txtSearch").Text = root + "*.txt";
-            Ui.Get<Button>(window, "btnRun").PerformClick();
-            Ui.WaitFor(() => Ui.Get<Button>(window, "btnRun").Enabled);
+            RunQuery(window, root + "*.txt");
 
             string[] lines = Ui.Get<TextBox>(window, "txtOutput").Lines;
             Array.Sort(lines, StringComparer.Ordinal);
             Assert.Equal(new[] { root + "invoice-may.txt", root + "sub" + sep + "Invoice-june.txt" }, lines);
             Assert.Equal("Task Completed. 2 files found.", Ui.Get<Label>(window, "lbStatus").Text);
 
-            Ui.Get<TextBox>(window, "txtSearch").Text = "  ";
-            Ui.Get<Button>(window, "btnRun").PerformClick();
+            RunQuery(window, "  ");
             Assert.Equal("You need a query to run!", Ui.Get<Label>(window, "lbStatus").Text);
         });
     }
@@ -63,9 +67,7 @@ public class SearchTests
             Button run = Ui.Get<Button>(window, "btnRun");
             Ui.Call(window, "wire_CheckedChange_Click", run, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             Ui.Get<CheckBox>(window, "chkContent").Checked = true;
-            Ui.Get<TextBox>(window, "txtSearch").Text = root + "BROWN";
-            run.PerformClick();
-            Ui.WaitFor(() => run.Enabled);
+            RunQuery(window, root + "BROWN");
 
             Assert.Equal("Query", run.Text);
             Assert.Equal(new[] { root + "notes.md:1: the quick Brown fox", root + "notes.md:3: brownish dogs" }, Ui.Get<TextBox>(window, "txtOutput").Lines);

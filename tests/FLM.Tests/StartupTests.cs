@@ -14,6 +14,7 @@ public class StartupTests
             MainForm window = null;
             bool flamingoInFront = false, scavengerAfterClick = false, flamingoAfterCtrlTab = false;
             int searchWidth = 0, panelWidth = 0;
+            Color top = Color.Empty, bottom = Color.Empty;
             string[] toolbar = null;
             EventHandler idle = null;
             idle = (s, e) =>
@@ -25,6 +26,13 @@ public class StartupTests
                 Control tabsFLAM = Ui.Get<Control>(window, "tabsFLAM");
                 Control tabsScav = Ui.Get<Control>(window, "tabsScav");
                 flamingoInFront = window.Controls.GetChildIndex(tabsFLAM) < window.Controls.GetChildIndex(tabsScav);
+                Control tabs = Ui.Get<Control>(window, "tabsUpperPanel");
+                using (Bitmap painted = new Bitmap(tabs.Width, tabs.Height))
+                {
+                    tabs.DrawToBitmap(painted, new Rectangle(Point.Empty, tabs.Size));
+                    top = painted.GetPixel(tabs.Width - 1, 0);
+                    bottom = painted.GetPixel(tabs.Width - 1, tabs.Height - 1);
+                }
                 toolbar = Ui.Get<ToolStrip>(window, "toolStrip1").Items.OfType<ToolStripItem>().Select(i => i.Text).ToArray();
 
                 Ui.Call(window, "tabFiles_Click", window, EventArgs.Empty);
@@ -43,6 +51,8 @@ public class StartupTests
             typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
 
             Assert.True(flamingoInFront);
+            Assert.InRange(top.R, Color.DimGray.R, Color.DimGray.R + 10);
+            Assert.InRange(bottom.R, Color.DarkGray.R - 20, Color.DarkGray.R);
             Assert.Equal(new[] { "Browse", "Start Job", "Save Result", "Gallery", null }, toolbar);
             Assert.NotNull(window.Icon);
             Assert.True(scavengerAfterClick);
