@@ -29,8 +29,8 @@ sealed class DirectoryTreeView : TreeView
 
 	private void DirectoryTreeView_MouseDown(object sender, MouseEventArgs e)
 	{
-		// Expanding reads the selected node, not the expanded one. Selecting on mouse-down makes
-		// the clicked node the one whose folders load. Clicking empty space clears the selection.
+		// Selecting on mouse-down makes the clicked node the selected one. Clicking empty space
+		// clears the selection.
 		SelectedNode = GetNodeAt(e.X, e.Y);
 	}
 
@@ -103,8 +103,8 @@ sealed class DirectoryTreeView : TreeView
 		{
 			DInfoArray = DriveInfo.GetDrives();
 
-			// Only ready drives are added. The counter tracks added nodes, so it indexes the node
-			// just added even when earlier drives were skipped.
+			// Only ready drives are added. The counter counts added nodes, so addition - 1 indexes
+			// the node just added even when earlier drives were skipped or could not be listed.
 			for (strDInfoArrayStringPointer = 0; strDInfoArrayStringPointer < DInfoArray.Length; strDInfoArrayStringPointer++)
 			{
 				try
@@ -114,11 +114,11 @@ sealed class DirectoryTreeView : TreeView
 						// The key is "C:", the first two characters of the drive name. Listing
 						// uses three characters, "C:\".
 						Nodes.Add(DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 2), DInfoArray[strDInfoArrayStringPointer].VolumeLabel + " (" + DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 2) + ")");
+						addition++;
 						if (0 < Directory.GetDirectories(DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 3)).Length)
 						{
-							Nodes[addition].Nodes.Add("", ""); // '+' button
+							Nodes[addition - 1].Nodes.Add("", ""); // '+' button
 						}
-						addition++;
 					}
 				}
 				catch { }
@@ -143,21 +143,21 @@ sealed class DirectoryTreeView : TreeView
 
 		try
 		{
-			strPartialFolderStructur = Directory.GetDirectories(this.GetSelectedNodeKey());
+			strPartialFolderStructur = Directory.GetDirectories(this.GetNodeKeyPath(e.Node));
 			Array.Sort(strPartialFolderStructur);
 			if (filterSystemFolders)
 			{
 				// Filtering applies only at a drive root, which has a key length of 3, such as
-				// "C:\". Names after ":\" must follow the root directly. The rest match anywhere
-				// in the lowercased path.
-				if (this.GetSelectedNodeKey().Length == 3)
+				// "C:\". Names after ":\" must follow the root directly, and "log" must be the whole
+				// name. The rest match anywhere in the lowercased path.
+				if (this.GetNodeKeyPath(e.Node).Length == 3)
 				{
 					for (FolderPointer = 0; FolderPointer < strPartialFolderStructur.Length; FolderPointer++)
 					{
 						string strDirectoryLower = strPartialFolderStructur[FolderPointer].ToLower();
 						if (strDirectoryLower.Contains("$recycle.bin") ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "_dorderix")) ||
-							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "log")) ||
+							(strDirectoryLower.EndsWith(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "log")) ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "system volume information")) ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "includepths.txt")) ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + StringTable.qd(-215317473))) ||

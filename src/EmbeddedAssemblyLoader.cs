@@ -143,7 +143,9 @@ internal static partial class EmbeddedAssemblyLoader
         result.Position = 8;
         result = new DeflateStream(result, CompressionMode.Decompress);
         data = new byte[length];
-        result.Read(data, 0, length);
+        int read = 0, n;
+        while (read < length && (n = result.Read(data, read, length - read)) > 0)
+            read += n;
         return data;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -143,6 +143,7 @@ public sealed partial class MainForm : Form
     {
         AboutForm fp = new AboutForm();
         fp.ShowDialog();
+        fp.Dispose();
     }
 
     /// <summary>

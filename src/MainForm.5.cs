@@ -40,6 +40,7 @@ public sealed partial class MainForm : Form
             AboutForm fp = new AboutForm();
             fp.ShowDetailsTab();
             fp.ShowDialog();
+            fp.Dispose();
         }
     }
     #endregion

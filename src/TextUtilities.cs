@@ -96,10 +96,10 @@ internal sealed partial class TextUtilities
         SizeF size = e.Graphics.MeasureString(text, font);
         if (size.Width > maxWidth)
         {
-            while (e.Graphics.MeasureString(text, font).Width > maxWidth)
-                text = text.Substring(0, text.Length - 2);
+            while (text.Length > 0 && e.Graphics.MeasureString(text, font).Width > maxWidth)
+                text = text.Substring(0, Math.Max(0, text.Length - 2));
 
-            return text.Substring(0, text.Length - 2) + StringTable.qd(-215311711);
+            return text.Substring(0, Math.Max(0, text.Length - 2)) + StringTable.qd(-215311711);
         }
 
         return text;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -110,5 +111,14 @@ public class SearchTests
         job.Run(worker);
         Assert.True(job.IsCancelled);
         Assert.Equal(0, job.Found);
+    }
+
+    [Fact]
+    public void TextTooWideForItsFirstCharacterShrinksToTheEllipsis()
+    {
+        using (Bitmap bitmap = new Bitmap(10, 10))
+        using (Graphics graphics = Graphics.FromImage(bitmap))
+        using (Font font = new Font(FontFamily.GenericMonospace, 10))
+            Assert.Equal(StringTable.qd(-215311711), TextUtilities.TruncateWithEllipsis("Hello", font, 1, new PaintEventArgs(graphics, Rectangle.Empty)));
     }
 }
