@@ -11,8 +11,8 @@ internal static class AppLauncher
 		char directorySeparatorChar = System.IO.Path.DirectorySeparatorChar;
 		AppLauncher.PathSeparator = directorySeparatorChar.ToString();
 		// BasePath sits under the executable's folder; ConfigPath nests inside BasePath.
-		AppLauncher.BasePath = System.Windows.Forms.Application.StartupPath + AppLauncher.PathSeparator + StringTable.qd(-215318253);
-		AppLauncher.ConfigPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.qd(-215318242);
+		AppLauncher.BasePath = System.Windows.Forms.Application.StartupPath + AppLauncher.PathSeparator + StringTable.Get(-215318253);
+		AppLauncher.ConfigPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.Get(-215318242);
 	}
 
 	[System.STAThread]

@@ -160,7 +160,7 @@ sealed class DirectoryTreeView : TreeView
 							(strDirectoryLower.EndsWith(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "log")) ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "system volume information")) ||
 							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + "includepths.txt")) ||
-							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + StringTable.qd(-215317473))) ||
+							(strDirectoryLower.Contains(Path.VolumeSeparatorChar.ToString() + Path.DirectorySeparatorChar + StringTable.Get(-215317473))) ||
 							(strDirectoryLower.Contains("recovery")) ||
 							(strDirectoryLower.Contains("appdata")) ||
 							(strDirectoryLower.Contains("generic.drv"))

@@ -1,4 +1,4 @@
-// The identity's name is real code. IntegrityChecker.qg and Rc4KeyScheduler.NextData are
+// The identity's name is real code. IntegrityChecker.Verify and Rc4KeyScheduler.NextData are
 // STAND-INS: the embedded-assembly table and its decryption are hidden resources, so by this
 // project's rule no working decoder is written; both refuse.
 using System;
@@ -12,13 +12,13 @@ internal static partial class EmbeddedAssemblyLoader
         /// The identity's full name, with the same keys and "no value" markers the constructor
         /// parses. The version is left out when omitVersion is set.
         /// </summary>
-        internal string po(bool omitVersion)
+        internal string GetFullName(bool omitVersion)
         {
             StringBuilder name = new StringBuilder(this.Name);
             if (!omitVersion)
                 name.Append(", Version=").Append(this.Version);
-            name.Append(", ").Append(StringTable.qd(-215311782)).Append(this.Culture ?? StringTable.qd(-215311771));
-            name.Append(", ").Append(StringTable.qd(-215311753)).Append(this.PublicKeyToken ?? StringTable.qd(-215311863));
+            name.Append(", ").Append(StringTable.Get(-215311782)).Append(this.Culture ?? StringTable.Get(-215311771));
+            name.Append(", ").Append(StringTable.Get(-215311753)).Append(this.PublicKeyToken ?? StringTable.Get(-215311863));
             return name.ToString();
         }
     }
@@ -46,7 +46,7 @@ internal static partial class EmbeddedAssemblyLoader
     /// </summary>
     private static class IntegrityChecker
     {
-        internal static void qg(byte[] data)
+        internal static void Verify(byte[] data)
         {
             throw new NotSupportedException("Hidden resource decryption is not available.");
         }

@@ -18,8 +18,8 @@ internal static partial class EmbeddedAssemblyLoader
     private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
     {
         AssemblyIdentity identity = new AssemblyIdentity(args.Name);
-        string encodedName = Convert.ToBase64String(Encoding.UTF8.GetBytes(identity.po(false)));
-        string[] table = StringTable.qd(-215311406).Split(',');
+        string encodedName = Convert.ToBase64String(Encoding.UTF8.GetBytes(identity.GetFullName(false)));
+        string[] table = StringTable.Get(-215311406).Split(',');
 
         bool encrypted = false;
         bool compressed = false;
@@ -152,9 +152,9 @@ internal static partial class EmbeddedAssemblyLoader
 
     private static byte[] Decode(byte[] data)
     {
-        string solt = StringTable.qd(-215311594);
+        string solt = StringTable.Get(-215311594);
         byte[] saltData = System.Convert.FromBase64String(solt);
-        IntegrityChecker.qg(saltData);
+        IntegrityChecker.Verify(saltData);
         Rc4KeyScheduler rc4 = new Rc4KeyScheduler(saltData);
         int len = data.Length;
         byte lastByte = 0;
@@ -204,20 +204,20 @@ internal static partial class EmbeddedAssemblyLoader
                     continue;
                 }
 
-                if (component.StartsWith(StringTable.qd(-215311782), System.StringComparison.Ordinal))
+                if (component.StartsWith(StringTable.Get(-215311782), System.StringComparison.Ordinal))
                 {
-                    Culture = component.Substring(StringTable.qd(-215311782).Length);
-                    if (Culture == StringTable.qd(-215311771))
+                    Culture = component.Substring(StringTable.Get(-215311782).Length);
+                    if (Culture == StringTable.Get(-215311771))
                     {
                         Culture = null;
                     }
                     continue;
                 }
 
-                if (component.StartsWith(StringTable.qd(-215311753), System.StringComparison.Ordinal))
+                if (component.StartsWith(StringTable.Get(-215311753), System.StringComparison.Ordinal))
                 {
-                    PublicKeyToken = component.Substring(StringTable.qd(-215311753).Length);
-                    if (PublicKeyToken == StringTable.qd(-215311863))
+                    PublicKeyToken = component.Substring(StringTable.Get(-215311753).Length);
+                    if (PublicKeyToken == StringTable.Get(-215311863))
                     {
                         PublicKeyToken = null;
                     }

@@ -47,7 +47,7 @@ internal static partial class EmbeddedResourceResolver
                     char[] splitChar = new char[1];
                     splitChar[0] = ':';
                     var assemblies = new Dictionary<string, ResourceEntry>(3, System.StringComparer.Ordinal);
-                    foreach (string a in StringTable.qd(-215311684).Split(splitChar))
+                    foreach (string a in StringTable.Get(-215311684).Split(splitChar))
                     {
                         // Each assembly can have 1 shortname and many fullnames (from various versions)
                         string[] names = a.Split('|');

@@ -14,7 +14,7 @@ sealed class EncodingComboBox : ComboBox
 	{
 		foreach (EncodingInfo encodingInfo in Encoding.GetEncodings())
 		{
-			Items.Add(encodingInfo.DisplayName + StringTable.qd(-215317431) + encodingInfo.CodePage);
+			Items.Add(encodingInfo.DisplayName + StringTable.Get(-215317431) + encodingInfo.CodePage);
 		}
 		SelectionChangeCommitted += new EventHandler(EncodingComboBox_SelectionChangeCommitted);
 		SelectEncoding(encoding);
@@ -25,7 +25,7 @@ sealed class EncodingComboBox : ComboBox
 		foreach (EncodingInfo encodingInfo in Encoding.GetEncodings())
 		{
 			// The item text is rebuilt for each encoding, and the first match wins.
-			if (SelectedItem.ToString() == encodingInfo.DisplayName + StringTable.qd(-215317431) + encodingInfo.CodePage)
+			if (SelectedItem.ToString() == encodingInfo.DisplayName + StringTable.Get(-215317431) + encodingInfo.CodePage)
 			{
 				m_selectedEncoding = encodingInfo.GetEncoding();
 				break;
@@ -42,7 +42,7 @@ sealed class EncodingComboBox : ComboBox
 
 	public void SelectEncoding(Encoding encoding)
 	{
-		SelectedItem = encoding.EncodingName + StringTable.qd(-215317431) + encoding.CodePage;
+		SelectedItem = encoding.EncodingName + StringTable.Get(-215317431) + encoding.CodePage;
 		// The stored encoding is set even when no item matched.
 		m_selectedEncoding = encoding;
 	}

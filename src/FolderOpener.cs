@@ -30,7 +30,7 @@ internal static class FolderOpener
 	/// <summary>
 	/// Opens the program's folder.
 	/// </summary>
-	public static void no(bool showError)
+	public static void OpenProgramFolder(bool showError)
 	{
 		Open(AppLauncher.BasePath, showError);
 	}
@@ -38,9 +38,9 @@ internal static class FolderOpener
 	/// <summary>
 	/// Exports the About dialog's readme as an HTML page into the report folder and opens it.
 	/// </summary>
-	public static void nm(bool showError)
+	public static void ExportReadme(bool showError)
 	{
-		string readme = new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.qd(-215315641));
+		string readme = new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.Get(-215315641));
 		Export("Readme.html", "<html><body><pre>" + System.Net.WebUtility.HtmlEncode(readme) + "</pre></body></html>", showError);
 	}
 
@@ -48,9 +48,9 @@ internal static class FolderOpener
 	/// Exports the About dialog's example file query as an XML file into the report folder and
 	/// opens it.
 	/// </summary>
-	public static void nn(bool showError)
+	public static void ExportQueryFiles(bool showError)
 	{
-		Export("QueryFiles.xml", new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.qd(-215316021)), showError);
+		Export("QueryFiles.xml", new ComponentResourceManager(typeof(AboutForm)).GetString(StringTable.Get(-215316021)), showError);
 	}
 
 	private static void Export(string fileName, string text, bool showError)

@@ -202,19 +202,19 @@ public sealed partial class MainForm : Form
     #region Class Border Color
 
     private void tabsUpperPanel_Paint(object sender, PaintEventArgs e)
-        => PanelPainter.PaintC(this.tabsUpperPanel, Color.DimGray, Color.DarkGray, 90F, e);
+        => PanelPainter.PaintGradient(this.tabsUpperPanel, Color.DimGray, Color.DarkGray, 90F, e);
 
     private void toolStrip1_Paint(object sender, PaintEventArgs e)
-        => PanelPainter.PaintC(this.toolStrip1, Color.White, Color.Silver, 90F, e);
+        => PanelPainter.PaintGradient(this.toolStrip1, Color.White, Color.Silver, 90F, e);
 
     private void tabsBottomPanel_Paint(object sender, PaintEventArgs e)
-        => PanelPainter.PaintC(this.tabsBottomPanel, Color.DarkGray, Color.DimGray, 90F, e);
+        => PanelPainter.PaintGradient(this.tabsBottomPanel, Color.DarkGray, Color.DimGray, 90F, e);
 
     private void ucCtrlPanel1_Paint(object sender, PaintEventArgs e)
-       => PanelPainter.PaintC(this.ucCtrlPanel1, Color.White, Color.Silver, 90F, e);
+       => PanelPainter.PaintGradient(this.ucCtrlPanel1, Color.White, Color.Silver, 90F, e);
 
     private void bottomStatus_Paint(object sender, PaintEventArgs e)
-       => PanelPainter.PaintC(this.bottomStatus, Color.DarkGray, Color.DimGray, 90F, e);
+       => PanelPainter.PaintGradient(this.bottomStatus, Color.DarkGray, Color.DimGray, 90F, e);
 
     #endregion
 

@@ -8,7 +8,7 @@ internal static class PanelPainter
 	/// Fills the control's client area with a linear gradient from the first colour to the second
 	/// at the given angle.
 	/// </summary>
-	public static void PaintC(Control control, Color color1, Color color2, float angle, PaintEventArgs e)
+	public static void PaintGradient(Control control, Color color1, Color color2, float angle, PaintEventArgs e)
 	{
 		Rectangle area = control.ClientRectangle;
 		if (area.Width <= 0 || area.Height <= 0)

@@ -32,7 +32,7 @@ internal sealed partial class TextUtilities
                     // is then scanned like the rest, and a word is handed out only when a
                     // delimiter follows it, so characters after the last delimiter are never
                     // returned.
-                    this.source = this.source.Trim() + StringTable.qd(-215318261);
+                    this.source = this.source.Trim() + StringTable.Get(-215318261);
                     this.length = this.source.Length;
                     if (this.letterMode)
                     {
@@ -110,7 +110,7 @@ internal sealed partial class TextUtilities
                 case 0:
                     this.state = -1;
                     this.buffer = new StringBuilder();
-                    this.source = this.source.Trim() + StringTable.qd(-215318261);
+                    this.source = this.source.Trim() + StringTable.Get(-215318261);
                     this.length = this.source.Length;
                     // Only a path that begins with the separator is split at separators. Any other
                     // is split at whitespace alone, keeping separators inside segments.

@@ -99,7 +99,7 @@ internal sealed partial class TextUtilities
             while (text.Length > 0 && e.Graphics.MeasureString(text, font).Width > maxWidth)
                 text = text.Substring(0, Math.Max(0, text.Length - 2));
 
-            return text.Substring(0, Math.Max(0, text.Length - 2)) + StringTable.qd(-215311711);
+            return text.Substring(0, Math.Max(0, text.Length - 2)) + StringTable.Get(-215311711);
         }
 
         return text;
@@ -153,7 +153,7 @@ internal sealed partial class TextUtilities
     public static string FormatThreeDigits(int value)
     {
         if (value < 10)
-            return StringTable.qd(-215311689) + value;
+            return StringTable.Get(-215311689) + value;
         if (value < 100)
             return "0" + value;
         return value.ToString();

@@ -119,6 +119,6 @@ public class SearchTests
         using (Bitmap bitmap = new Bitmap(10, 10))
         using (Graphics graphics = Graphics.FromImage(bitmap))
         using (Font font = new Font(FontFamily.GenericMonospace, 10))
-            Assert.Equal(StringTable.qd(-215311711), TextUtilities.TruncateWithEllipsis("Hello", font, 1, new PaintEventArgs(graphics, Rectangle.Empty)));
+            Assert.Equal(StringTable.Get(-215311711), TextUtilities.TruncateWithEllipsis("Hello", font, 1, new PaintEventArgs(graphics, Rectangle.Empty)));
     }
 }
