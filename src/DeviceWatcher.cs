@@ -8,11 +8,11 @@ using System.Runtime.InteropServices;
 sealed partial class DeviceMessageForm : Form
 {
 	private Label lblClipboard;
-	private DeviceWatcher m_clipboardViewerHandler;
+	private DeviceWatcher m_deviceWatcher;
 
-	public DeviceMessageForm(DeviceWatcher clipboardviewerhandler)
+	public DeviceMessageForm(DeviceWatcher deviceWatcher)
 	{
-		m_clipboardViewerHandler = clipboardviewerhandler;
+		m_deviceWatcher = deviceWatcher;
 
 		// With no border, no taskbar entry and no icon, the form is there only to own a window
 		// handle that receives system messages.
@@ -32,9 +32,9 @@ sealed partial class DeviceMessageForm : Form
 	protected override void WndProc(ref Message m)
 	{
 		base.WndProc(ref m);
-		if (null != m_clipboardViewerHandler)
+		if (null != m_deviceWatcher)
 		{
-			m_clipboardViewerHandler.HandleMessage(ref m);
+			m_deviceWatcher.HandleMessage(ref m);
 		}
 	}
 
@@ -60,8 +60,8 @@ delegate void DeviceRecord(object sender, StatusEventArgs e);
 
 sealed partial class DeviceWatcher : IDisposable
 {
-	private DeviceRecord m_firstDeviceRecord;
-	private DeviceRecord m_secondDeviceRecord;
+	private DeviceRecord m_arrivedHandler;
+	private DeviceRecord m_removedHandler;
 	private DeviceRecord m_thirdDeviceRecord;
 	private System.IO.FileStream m_fileStream;
 	private string strMagicWord;
@@ -73,19 +73,19 @@ sealed partial class DeviceWatcher : IDisposable
 	public DeviceWatcher()
 	{
 		// Show creates the window handle before the initializer uses the form.
-		DeviceMessageForm cvForm = new DeviceMessageForm(this);
-		cvForm.Show();
-		this.m_clipboardViewerInitalizer(cvForm, null);
+		DeviceMessageForm messageForm = new DeviceMessageForm(this);
+		messageForm.Show();
+		this.Initialize(messageForm, null);
 	}
 
 	public DeviceWatcher(Control control)
 	{
-		this.m_clipboardViewerInitalizer(control, null);
+		this.Initialize(control, null);
 	}
 
 	public DeviceWatcher(Control control, string strMagicWord)
 	{
-		this.m_clipboardViewerInitalizer(control, strMagicWord);
+		this.Initialize(control, strMagicWord);
 	}
 
 	private sealed class NativeMethods
@@ -127,7 +127,7 @@ sealed partial class DeviceWatcher : IDisposable
 	/// </summary>
 	public void Dispose()
 	{
-		m_clipboardViewerCleanup(false, null);
+		Cleanup(false, null);
 	}
 
 	private const int WM_DEVICECHANGE = 0x0219;
@@ -135,13 +135,13 @@ sealed partial class DeviceWatcher : IDisposable
 	private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 	private const int DBT_DEVTYP_VOLUME = 2;
 
-	private void m_clipboardViewerInitalizer(Control control, string strMagicWord)
+	private void Initialize(Control control, string strMagicWord)
 	{
 		this.hWndThisForm = control.Handle;
 		this.strMagicWord = strMagicWord;
 	}
 
-	private void m_clipboardViewerCleanup(bool disposing, object state)
+	private void Cleanup(bool disposing, object state)
 	{
 		if (m_deviceNotificationHandle != IntPtr.Zero)
 		{
@@ -157,12 +157,12 @@ sealed partial class DeviceWatcher : IDisposable
 
 	public void SetArrivedHandler(DeviceRecord handler)
 	{
-		m_firstDeviceRecord = handler;
+		m_arrivedHandler = handler;
 	}
 
 	public void SetRemovedHandler(DeviceRecord handler)
 	{
-		m_secondDeviceRecord = handler;
+		m_removedHandler = handler;
 	}
 
 	/// <summary>
@@ -176,9 +176,9 @@ sealed partial class DeviceWatcher : IDisposable
 
 		DeviceRecord handler;
 		if (m.WParam.ToInt32() == DBT_DEVICEARRIVAL)
-			handler = m_firstDeviceRecord;
+			handler = m_arrivedHandler;
 		else if (m.WParam.ToInt32() == DBT_DEVICEREMOVECOMPLETE)
-			handler = m_secondDeviceRecord;
+			handler = m_removedHandler;
 		else
 			return;
 

@@ -22,7 +22,7 @@ public sealed partial class MainForm : Form
         this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
         this.btnStop2 = new System.Windows.Forms.Button();
         this.chkFileNames = new System.Windows.Forms.CheckBox();
-        this.chkScanOffset = new System.Windows.Forms.CheckBox();
+        this.chkRegex = new System.Windows.Forms.CheckBox();
         this.chkContent = new System.Windows.Forms.CheckBox();
         this.btnRun = new System.Windows.Forms.Button();
         this.chkFileSize = new System.Windows.Forms.CheckBox();
@@ -160,18 +160,18 @@ public sealed partial class MainForm : Form
         this.toolTip1.SetToolTip(this.chkFileNames, "Provide *.* if using name scan");
         this.chkFileNames.UseVisualStyleBackColor = false;
         // 
-        // chkScanOffset
+        // chkRegex
         // 
-        this.chkScanOffset.AutoSize = true;
-        this.chkScanOffset.BackColor = System.Drawing.Color.Transparent;
-        this.chkScanOffset.Location = new System.Drawing.Point(3, 25);
-        this.chkScanOffset.Margin = new System.Windows.Forms.Padding(3, 1, 3, 3);
-        this.chkScanOffset.Name = "chkScanOffset";
-        this.chkScanOffset.Size = new System.Drawing.Size(56, 17);
-        this.chkScanOffset.TabIndex = 5;
-        this.chkScanOffset.Text = "Regex";
-        this.toolTip1.SetToolTip(this.chkScanOffset, "Use Regex command");
-        this.chkScanOffset.UseVisualStyleBackColor = false;
+        this.chkRegex.AutoSize = true;
+        this.chkRegex.BackColor = System.Drawing.Color.Transparent;
+        this.chkRegex.Location = new System.Drawing.Point(3, 25);
+        this.chkRegex.Margin = new System.Windows.Forms.Padding(3, 1, 3, 3);
+        this.chkRegex.Name = "chkRegex";
+        this.chkRegex.Size = new System.Drawing.Size(56, 17);
+        this.chkRegex.TabIndex = 5;
+        this.chkRegex.Text = "Regex";
+        this.toolTip1.SetToolTip(this.chkRegex, "Use Regex command");
+        this.chkRegex.UseVisualStyleBackColor = false;
         // 
         // chkContent
         // 
@@ -197,7 +197,7 @@ public sealed partial class MainForm : Form
         this.toolTip1.SetToolTip(this.btnRun, "[Normal] Run The Scavenger");
         this.btnRun.UseVisualStyleBackColor = true;
         this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
-        this.btnRun.MouseDown += new System.Windows.Forms.MouseEventHandler(this.wire_CheckedChange_Click);
+        this.btnRun.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnRun_MouseDown);
         // 
         // chkFileSize
         // 
@@ -274,7 +274,7 @@ public sealed partial class MainForm : Form
         this.flowLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
         this.flowLayoutPanel1.Controls.Add(this.chkFileNames);
         this.flowLayoutPanel1.Controls.Add(this.chkFileSize);
-        this.flowLayoutPanel1.Controls.Add(this.chkScanOffset);
+        this.flowLayoutPanel1.Controls.Add(this.chkRegex);
         this.flowLayoutPanel1.Controls.Add(this.chkContent);
         this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Right;
         this.flowLayoutPanel1.Location = new System.Drawing.Point(420, 0);

@@ -11,17 +11,17 @@ public sealed partial class MainForm : Form
 
     /// <summary>
     /// Only one listing runs at a time. A call made during a listing enables MasterTimer, which
-    /// retries once isRotating clears.
+    /// retries once isListingDrives clears.
     /// </summary>
     private void DrivesEnum()
     {
-        if (isRotating)
+        if (isListingDrives)
         {
             MasterTimer.Enabled = true;
             return;
         }
 
-        isRotating = true;
+        isListingDrives = true;
 
         // Old records are disposed before the list is replaced.
         foreach (ItemRecord drive in Drive_List)
@@ -102,7 +102,7 @@ public sealed partial class MainForm : Form
         }
 
         // Also reached after an outer error, so DrivesEnum is never blocked for good.
-        isRotating = false;
+        isListingDrives = false;
     }
 
     private void contextMenuStrip1_Opening(object sender, EventArgs e)
@@ -110,7 +110,7 @@ public sealed partial class MainForm : Form
         contextMenuStrip1.Items.Clear();
 
         // While listing, the menu shows only a placeholder, which ItemClicked ignores.
-        if (isRotating)
+        if (isListingDrives)
         {
             contextMenuStrip1.Items.Add("Please wait..");
         }

@@ -49,7 +49,7 @@ public sealed partial class MainForm : Form
         // Whitespace-only queries are rejected, but the job receives the untrimmed text.
         if (txtSearch.Text.Trim() != string.Empty)
         {
-            fbScav.RunWorkerAsync(new SearchJob(new SearchOptions(txtSearch.Text, chkFileNames.Checked, chkFileSize.Checked, chkScanOffset.Checked, chkContent.Checked), isUserSatisfy));
+            fbScav.RunWorkerAsync(new SearchJob(new SearchOptions(txtSearch.Text, chkFileNames.Checked, chkFileSize.Checked, chkRegex.Checked, chkContent.Checked), isQueryMode));
             this.btnStop2.Enabled = true;
         }
         else
@@ -62,15 +62,15 @@ public sealed partial class MainForm : Form
     /// <summary>
     /// Toggle the query mode on right click
     /// </summary>
-    private void wire_CheckedChange_Click(object sender, MouseEventArgs e)
+    private void btnRun_MouseDown(object sender, MouseEventArgs e)
     {
         // MouseDown also fires for left clicks; those are ignored here and run the job through
         // Click.
         if (e.Button == MouseButtons.Right)
         {
-            isUserSatisfy = !isUserSatisfy;
+            isQueryMode = !isQueryMode;
 
-            if (isUserSatisfy) //Check
+            if (isQueryMode) //Check
             {
                 btnRun.Text = "Query";
                 toolTip1.SetToolTip(btnRun, "[Normal|Cleartext] Gotou Gotou! Dash!");
@@ -298,7 +298,7 @@ public sealed partial class MainForm : Form
     private void MasterTimer_Tick(object sender, EventArgs e)
     {
         // Keeps ticking until the running listing ends, then stops and lists exactly once.
-        if (!isRotating)
+        if (!isListingDrives)
         {
             MasterTimer.Enabled = false;
             DrivesEnum();

@@ -30,7 +30,7 @@ public sealed partial class MainForm : Form
 
     private CheckBox chkFileNames;
     private CheckBox chkContent;
-    private CheckBox chkScanOffset;
+    private CheckBox chkRegex;
     private TextBox txtSearch;
     private Button btnRun;
 
@@ -62,11 +62,11 @@ public sealed partial class MainForm : Form
     /// True while GetDrives runs on its own thread. DrivesEnum and the removal handler then defer
     /// to MasterTimer.
     /// </summary>
-    private bool isRotating;
+    private bool isListingDrives;
     /// <summary>
     /// Flipped by right-clicking btnRun and passed to every SearchJob.
     /// </summary>
-    private bool isUserSatisfy;
+    private bool isQueryMode;
     private DeviceWatcher deviceWatcher;
 
     /// <summary>

@@ -217,7 +217,7 @@ public sealed partial class MainForm : Form
     {
         // A listing in progress will replace Drive_List anyway, so the timer relists once it ends
         // instead of trimming now.
-        if (isRotating)
+        if (isListingDrives)
         {
             MasterTimer.Enabled = true;
         }

@@ -35,11 +35,11 @@ public class DeviceTests
         {
             MainForm window = new MainForm();
             window.Show();
-            Ui.WaitFor(() => !Ui.Get<bool>(window, "isRotating"));
+            Ui.WaitFor(() => !Ui.Get<bool>(window, "isListingDrives"));
             object before = Ui.Get<List<ItemRecord>>(window, "Drive_List");
             Send(window, 0x8000, 2, 1 << 4);
             Assert.NotSame(before, Ui.Get<List<ItemRecord>>(window, "Drive_List"));
-            Ui.WaitFor(() => !Ui.Get<bool>(window, "isRotating"));
+            Ui.WaitFor(() => !Ui.Get<bool>(window, "isListingDrives"));
 
             Ui.Set(window, "FolderToBrowse", @"D:\");
             Label status = Ui.Get<Label>(window, "lbFLAMStatus");

@@ -66,7 +66,7 @@ public class SearchTests
             MainForm window = new MainForm();
             window.Show();
             Button run = Ui.Get<Button>(window, "btnRun");
-            Ui.Call(window, "wire_CheckedChange_Click", run, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Ui.Call(window, "btnRun_MouseDown", run, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             Ui.Get<CheckBox>(window, "chkContent").Checked = true;
             RunQuery(window, root + "BROWN");
 
