@@ -4,15 +4,15 @@ internal static class AppLauncher
 
 	public static string BasePath;
 
-	public static string ConfigPath;
+	public static string ReportPath;
 
 	static AppLauncher()
 	{
 		char directorySeparatorChar = System.IO.Path.DirectorySeparatorChar;
 		AppLauncher.PathSeparator = directorySeparatorChar.ToString();
-		// BasePath sits under the executable's folder; ConfigPath nests inside BasePath.
+		// BasePath sits under the executable's folder; ReportPath nests inside BasePath.
 		AppLauncher.BasePath = System.Windows.Forms.Application.StartupPath + AppLauncher.PathSeparator + StringTable.Get(-215318253);
-		AppLauncher.ConfigPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.Get(-215318242);
+		AppLauncher.ReportPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.Get(-215318242);
 	}
 
 	[System.STAThread]

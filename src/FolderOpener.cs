@@ -55,10 +55,10 @@ internal static class FolderOpener
 
 	private static void Export(string fileName, string text, bool showError)
 	{
-		string path = Path.Combine(AppLauncher.ConfigPath, fileName);
+		string path = Path.Combine(AppLauncher.ReportPath, fileName);
 		try
 		{
-			Directory.CreateDirectory(AppLauncher.ConfigPath);
+			Directory.CreateDirectory(AppLauncher.ReportPath);
 			File.WriteAllText(path, text);
 		}
 		catch (Exception er)

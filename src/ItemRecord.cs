@@ -2,29 +2,29 @@ using System;
 
 sealed class ItemRecord : IDisposable
 {
-	public DriveKind Source;
-	public string Name;
+	public DriveKind Kind;
+	public string Label;
 	public string Path;
-	public string Value;
+	public string Format;
 	public string Description;
 
-	public ItemRecord(DriveKind source, string name, string path, string value, string description)
+	public ItemRecord(DriveKind kind, string label, string path, string format, string description)
 	{
-		Source = source;
-		Name = name;
+		Kind = kind;
+		Label = label;
 		Path = path;
-		Value = value;
+		Format = format;
 		Description = description;
 	}
 
 	/// <summary>
-	/// Only string references are dropped. Source keeps its value.
+	/// Only string references are dropped. Kind keeps its value.
 	/// </summary>
 	public void Dispose()
 	{
-		Name = null;
+		Label = null;
 		Path = null;
-		Value = null;
+		Format = null;
 		Description = null;
 	}
 }

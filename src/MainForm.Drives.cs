@@ -119,7 +119,7 @@ public sealed partial class MainForm : Form
             if (Drive_List != null)
                 foreach (ItemRecord d in Drive_List)
                 {
-                    contextMenuStrip1.Items.Add(d.Name + " ( " + d.Path + " )[" + d.Source + "] - " + d.Value, (Image)IconCatalog.Resources().GetObject(d.Description));
+                    contextMenuStrip1.Items.Add(d.Label + " ( " + d.Path + " )[" + d.Kind + "] - " + d.Format, (Image)IconCatalog.Resources().GetObject(d.Description));
                 }
         }
     }

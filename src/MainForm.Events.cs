@@ -133,7 +133,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void tsbOpenPrompt_Click(object sender, EventArgs e)
     {
-        FolderOpener.Open(AppLauncher.ConfigPath, true);
+        FolderOpener.Open(AppLauncher.ReportPath, true);
     }
 
     /// <summary>

@@ -16,8 +16,8 @@ public sealed partial class MainForm : Form
 
         // CreateDirectory leaves an existing folder as it is, so this can run on every start and
         // both the save dialog and the Gallery button always find the report folder.
-        System.IO.Directory.CreateDirectory(AppLauncher.ConfigPath);
-        saveFileDialog1.InitialDirectory = AppLauncher.ConfigPath;
+        System.IO.Directory.CreateDirectory(AppLauncher.ReportPath);
+        saveFileDialog1.InitialDirectory = AppLauncher.ReportPath;
 
         //Toolstrip
         splitButton1.Image = tsbOpenPrompt.Image = IconCatalog.Drive();

@@ -42,15 +42,15 @@ internal sealed class SearchJob : IDisposable
 
 	public void Run(BackgroundWorker worker)
 	{
-		int cut = options.Label.LastIndexOf(AppLauncher.PathSeparator) + 1;
-		string folder = options.Label.Substring(0, cut);
-		term = options.Label.Substring(cut);
+		int cut = options.Query.LastIndexOf(AppLauncher.PathSeparator) + 1;
+		string folder = options.Query.Substring(0, cut);
+		term = options.Query.Substring(cut);
 
 		try
 		{
-			if (options.IsDirty)
+			if (options.UseRegex)
 				pattern = new Regex(term);
-			else if (options.IsEnabled)
+			else if (options.MatchFileNames)
 				pattern = new Regex("^" + Regex.Escape(term == "*.*" ? "*" : term).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
 		}
 		catch (ArgumentException)
@@ -84,18 +84,18 @@ internal sealed class SearchJob : IDisposable
 	{
 		string name = Path.GetFileName(file);
 		bool nameMatches;
-		if (options.IsEnabled || options.IsDirty)
+		if (options.MatchFileNames || options.UseRegex)
 			nameMatches = pattern.IsMatch(name);
 		else
 			nameMatches = name.IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0;
 
-		if (!options.IsHidden)
+		if (!options.MatchContent)
 		{
 			if (nameMatches)
 				AddFile(file);
 			return;
 		}
-		if (options.IsEnabled && nameMatches)
+		if (options.MatchFileNames && nameMatches)
 		{
 			AddFile(file);
 			return;
@@ -123,12 +123,12 @@ internal sealed class SearchJob : IDisposable
 
 	private bool ContentMatches(string text)
 	{
-		return options.IsDirty ? pattern.IsMatch(text) : TextUtilities.MatchesTokens(text, options);
+		return options.UseRegex ? pattern.IsMatch(text) : TextUtilities.MatchesTokens(text, options);
 	}
 
 	private void AddFile(string file)
 	{
-		if (options.IsLoaded)
+		if (options.ShowFileSize)
 			FileList.Add(file + " (" + FormatSize(new FileInfo(file).Length) + ")");
 		else
 			FileList.Add(file);

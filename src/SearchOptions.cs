@@ -1,14 +1,14 @@
 internal sealed class SearchOptions : System.IDisposable
 {
-	public string Label;
+	public string Query;
 
-	public bool IsEnabled;
+	public bool MatchFileNames;
 
-	public bool IsLoaded;
+	public bool ShowFileSize;
 
-	public bool IsDirty;
+	public bool UseRegex;
 
-	public bool IsHidden;
+	public bool MatchContent;
 
 	public string[] Words;
 
@@ -23,17 +23,17 @@ internal sealed class SearchOptions : System.IDisposable
 	public bool Full_Sequence;
 
 	/// <summary>
-	/// Label is the whole query, a folder followed by the term after its last separator. The
+	/// Query is the whole query, a folder followed by the term after its last separator. The
 	/// flags are the Name, File Size, Regex and File(s) boxes in that order. Words are the term's
 	/// words in lower case, for a search that ignores case.
 	/// </summary>
 	public SearchOptions(string query, bool fileNames, bool fileSize, bool regex, bool content)
 	{
-		this.Label = query;
-		this.IsEnabled = fileNames;
-		this.IsLoaded = fileSize;
-		this.IsDirty = regex;
-		this.IsHidden = content;
+		this.Query = query;
+		this.MatchFileNames = fileNames;
+		this.ShowFileSize = fileSize;
+		this.UseRegex = regex;
+		this.MatchContent = content;
 		this.Splitting_Chars = new string[] { " ", "\t", "\r", "\n", ",", ".", ";", ":", "!", "?", "(", ")", "\"", "'" };
 		string term = query.Substring(query.LastIndexOf(AppLauncher.PathSeparator) + 1);
 		this.Words = term.ToLower().Split(this.Splitting_Chars, System.StringSplitOptions.RemoveEmptyEntries);
@@ -44,7 +44,7 @@ internal sealed class SearchOptions : System.IDisposable
 	/// </summary>
 	public void Dispose()
 	{
-		this.Label = null;
+		this.Query = null;
 		this.Words = null;
 		this.Splitting_Chars = null;
 	}

@@ -49,7 +49,7 @@ public class OpenerTests
     public void TheAboutDialogOpensAndItsLinksExportIntoTheReportFolder()
     {
         string record = RecordExplorer();
-        File.Delete(Path.Combine(AppLauncher.ConfigPath, "Readme.html"));
+        File.Delete(Path.Combine(AppLauncher.ReportPath, "Readme.html"));
         Ui.Run(() =>
         {
             MainForm window = new MainForm();
@@ -66,11 +66,11 @@ public class OpenerTests
             Assert.Equal(1, tab);
             Ui.Call(window, "tsbOpenPrompt_Click", window, EventArgs.Empty);
 
-            string html = Path.Combine(AppLauncher.ConfigPath, "Readme.html"), xml = Path.Combine(AppLauncher.ConfigPath, "QueryFiles.xml");
+            string html = Path.Combine(AppLauncher.ReportPath, "Readme.html"), xml = Path.Combine(AppLauncher.ReportPath, "QueryFiles.xml");
             Ui.WaitFor(() => File.Exists(record) && File.ReadAllLines(record).Length == 4);
             string[] opened = File.ReadAllLines(record);
             Array.Sort(opened, StringComparer.Ordinal);
-            Assert.Equal(new[] { AppLauncher.BasePath, AppLauncher.ConfigPath, xml, html }, opened);
+            Assert.Equal(new[] { AppLauncher.BasePath, AppLauncher.ReportPath, xml, html }, opened);
             Assert.StartsWith("<html>", File.ReadAllText(html));
             Assert.True(File.Exists(xml));
         });
