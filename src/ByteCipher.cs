@@ -5,23 +5,23 @@ internal sealed class ByteCipher
 	/// </summary>
 	public static byte[] Encrypt(byte[] data, byte[] key)
 	{
-		int num = data.Length;
-		int num2 = key.Length;
-		int num3 = num2;
-		int num4 = 0;
-		for (int i = 0; i < num2; i++)
+		int length = data.Length;
+		int keyLength = key.Length;
+		int offset = keyLength;
+		int keyIndex = 0;
+		for (int i = 0; i < keyLength; i++)
 		{
-			num3 += key[i];
+			offset += key[i];
 		}
-		for (int j = 0; j < num; j++)
+		for (int j = 0; j < length; j++)
 		{
 			// Key {1,2}: offset 5, adds 6 then 7, wrapping mod 256; offset then grows by key
 			// length.
-			data[j] = (byte)(data[j] + (key[num4++] + num3));
-			if (num4 == num2)
+			data[j] = (byte)(data[j] + (key[keyIndex++] + offset));
+			if (keyIndex == keyLength)
 			{
-				num4 = 0;
-				num3 += num2;
+				keyIndex = 0;
+				offset += keyLength;
 			}
 		}
 		return data;
@@ -29,21 +29,21 @@ internal sealed class ByteCipher
 
 	public static byte[] Decrypt(byte[] data, byte[] key)
 	{
-		int num = data.Length;
-		int num2 = key.Length;
-		int num3 = num2;
-		int num4 = 0;
-		for (int i = 0; i < num2; i++)
+		int length = data.Length;
+		int keyLength = key.Length;
+		int offset = keyLength;
+		int keyIndex = 0;
+		for (int i = 0; i < keyLength; i++)
 		{
-			num3 += key[i];
+			offset += key[i];
 		}
-		for (int j = 0; j < num; j++)
+		for (int j = 0; j < length; j++)
 		{
-			data[j] = (byte)(data[j] - (key[num4++] + num3));
-			if (num4 == num2)
+			data[j] = (byte)(data[j] - (key[keyIndex++] + offset));
+			if (keyIndex == keyLength)
 			{
-				num4 = 0;
-				num3 += num2;
+				keyIndex = 0;
+				offset += keyLength;
 			}
 		}
 		return data;
@@ -51,8 +51,8 @@ internal sealed class ByteCipher
 
 	public static byte[] Complement(byte[] data)
 	{
-		int num = data.Length;
-		for (int i = 0; i < num; i++)
+		int length = data.Length;
+		for (int i = 0; i < length; i++)
 		{
 			data[i] = (byte)(~data[i]);
 		}

@@ -94,7 +94,7 @@ sealed class DirectoryTreeView : TreeView
 	public void LoadDrives()
 	{
 		DriveInfo[] DInfoArray;
-		int strDInfoArrayStringPointer = 0;
+		int driveIndex = 0;
 		int addition = 0;
 		BeginUpdate();
 		Nodes.Clear();
@@ -105,17 +105,17 @@ sealed class DirectoryTreeView : TreeView
 
 			// Only ready drives are added. The counter counts added nodes, so addition - 1 indexes
 			// the node just added even when earlier drives were skipped or could not be listed.
-			for (strDInfoArrayStringPointer = 0; strDInfoArrayStringPointer < DInfoArray.Length; strDInfoArrayStringPointer++)
+			for (driveIndex = 0; driveIndex < DInfoArray.Length; driveIndex++)
 			{
 				try
 				{
-					if (DInfoArray[strDInfoArrayStringPointer].IsReady)
+					if (DInfoArray[driveIndex].IsReady)
 					{
 						// The key is "C:", the first two characters of the drive name. Listing
 						// uses three characters, "C:\".
-						Nodes.Add(DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 2), DInfoArray[strDInfoArrayStringPointer].VolumeLabel + " (" + DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 2) + ")");
+						Nodes.Add(DInfoArray[driveIndex].Name.Substring(0, 2), DInfoArray[driveIndex].VolumeLabel + " (" + DInfoArray[driveIndex].Name.Substring(0, 2) + ")");
 						addition++;
-						if (0 < Directory.GetDirectories(DInfoArray[strDInfoArrayStringPointer].Name.Substring(0, 3)).Length)
+						if (0 < Directory.GetDirectories(DInfoArray[driveIndex].Name.Substring(0, 3)).Length)
 						{
 							Nodes[addition - 1].Nodes.Add("", ""); // '+' button
 						}
