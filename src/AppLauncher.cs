@@ -8,8 +8,7 @@ internal static class AppLauncher
 
 	static AppLauncher()
 	{
-		char directorySeparatorChar = System.IO.Path.DirectorySeparatorChar;
-		AppLauncher.PathSeparator = directorySeparatorChar.ToString();
+		AppLauncher.PathSeparator = System.IO.Path.DirectorySeparatorChar.ToString();
 		// BasePath sits under the executable's folder; ReportPath nests inside BasePath.
 		AppLauncher.BasePath = System.Windows.Forms.Application.StartupPath + AppLauncher.PathSeparator + StringTable.Get(-215318253);
 		AppLauncher.ReportPath = AppLauncher.BasePath + AppLauncher.PathSeparator + StringTable.Get(-215318242);

@@ -47,9 +47,8 @@ sealed class DirectoryTreeView : TreeView
 		{
 			if (returnString.Contains(Nodes[i].Name))
 			{
-				string correctedFullpath = returnString.Replace(Nodes[i].Text, Nodes[i].Name);
-				returnString = correctedFullpath;
-				if (correctedFullpath.Length == 2)
+				returnString = returnString.Replace(Nodes[i].Text, Nodes[i].Name);
+				if (returnString.Length == 2)
 				{
 					return(returnString + Path.DirectorySeparatorChar);
 				}
@@ -74,9 +73,8 @@ sealed class DirectoryTreeView : TreeView
 			{
 				if (returnString.Contains(Nodes[i].Name))
 				{
-					string correctedFullpath = returnString.Replace(Nodes[i].Text, Nodes[i].Name);
-					returnString = correctedFullpath;
-					if (correctedFullpath.Length == 2)
+					returnString = returnString.Replace(Nodes[i].Text, Nodes[i].Name);
+					if (returnString.Length == 2)
 					{
 						return(returnString + Path.DirectorySeparatorChar);
 					}

@@ -152,8 +152,7 @@ internal static partial class EmbeddedAssemblyLoader
 
     private static byte[] Decode(byte[] data)
     {
-        string solt = StringTable.Get(-215311594);
-        byte[] saltData = System.Convert.FromBase64String(solt);
+        byte[] saltData = System.Convert.FromBase64String(StringTable.Get(-215311594));
         IntegrityChecker.Verify(saltData);
         Rc4KeyScheduler rc4 = new Rc4KeyScheduler(saltData);
         int len = data.Length;
@@ -169,7 +168,7 @@ internal static partial class EmbeddedAssemblyLoader
                 lastByte = 0;
             int keyPos = ((pos >> 2) & 3);
             int blockPos = (lastByte & 3);
-            data[pos] = (byte)((int)data[pos] ^ (int)prev ^ (int)keyBlock[keyPos] ^ (int)keyBlock[blockPos]);
+            data[pos] = (byte)(data[pos] ^ prev ^ keyBlock[keyPos] ^ keyBlock[blockPos]);
         }
         return data;
     }

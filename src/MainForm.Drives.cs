@@ -133,11 +133,9 @@ public sealed partial class MainForm : Form
         }
         else
         {
-            string value = e.ClickedItem.Text;
-
             // Takes the character before the last colon plus the colon. Item text containing "( D:
             // )" with no later colon gives "D:" followed by the separator.
-            FolderToBrowse = value.Substring(value.LastIndexOf(Path.VolumeSeparatorChar.ToString()) - 1, 2) + AppLauncher.PathSeparator;
+            FolderToBrowse = DriveSelected.Substring(DriveSelected.LastIndexOf(Path.VolumeSeparatorChar.ToString()) - 1, 2) + AppLauncher.PathSeparator;
 
             lbFLAMStatus.Text = "Selected: " + FolderToBrowse;
             tsbStartFLAM.Enabled = true;

@@ -89,8 +89,8 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
     {
-        // 13 is Enter. Marking it handled keeps the character out of the single-line box.
-        if (e.KeyChar == (char)13)
+        // Marking Enter handled keeps the character out of the single-line box.
+        if (e.KeyChar == (char)Keys.Enter)
         {
             this.btnRun.PerformClick();
             e.Handled = true;
