@@ -159,9 +159,9 @@ public sealed partial class MainForm : Form
         else
         {
             txtOutput.Text = ScavResults;
-            // When Status is false the generic "match(es)" text is shown whether or not the job
-            // was cancelled.
-            if (eFinal.Status)
+            // When CountsFiles is false the generic "match(es)" text is shown whether or not
+            // the job was cancelled.
+            if (eFinal.CountsFiles)
             {
                 if (eFinal.Found == 1)
                 {

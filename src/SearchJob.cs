@@ -35,7 +35,7 @@ internal sealed class SearchJob : IDisposable
 	/// <summary>
 	/// True when Found counts files.
 	/// </summary>
-	public bool Status
+	public bool CountsFiles
 	{
 		get { return !queryMode; }
 	}

@@ -12,9 +12,9 @@ internal sealed partial class TextUtilities
     private sealed partial class CasedWordEnumerator : IEnumerable<string>, IEnumerator<string>, IEnumerable, IEnumerator, IDisposable
     {
         [DebuggerHidden()]
-        public CasedWordEnumerator(int a)
+        public CasedWordEnumerator(int state)
         {
-            this.state = a;
+            this.state = state;
             this.initialThreadId = Thread.CurrentThread.ManagedThreadId;
         }
 
@@ -97,9 +97,9 @@ internal sealed partial class TextUtilities
     private sealed partial class PathSegmentEnumerator : IEnumerable<string>, IEnumerator<string>, IEnumerable, IEnumerator, IDisposable
     {
         [DebuggerHidden()]
-        public PathSegmentEnumerator(int a)
+        public PathSegmentEnumerator(int state)
         {
-            this.state = a;
+            this.state = state;
             this.initialThreadId = Thread.CurrentThread.ManagedThreadId;
         }
 
